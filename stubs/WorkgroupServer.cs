@@ -63,9 +63,9 @@ namespace StandInServer
                try
                {
                   var stream = client.GetStream();
-                  var signIn = new StreamReader(stream).ReadLine();
-                  var answer = Answer(signIn?.Split('\t') ?? new string[0]);
-                  Console.WriteLine($"{signIn?.Split('\t')[0]} sign-in: {answer}");
+                  var signIn = new StreamReader(stream).ReadLine()?.Split('\t') ?? new string[0];
+                  var answer = Answer(signIn);
+                  Console.WriteLine($"{signIn.FirstOrDefault()} sign-in: {answer}");
                   new StreamWriter(stream) { AutoFlush = true, NewLine = "\n" }.WriteLine(answer);
                }
                catch (IOException ex)
