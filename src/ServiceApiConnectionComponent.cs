@@ -153,6 +153,10 @@ namespace RALVOVIK
          catch (Exception ex)
          {
             Log.Error(ex, "Error during ButtonConnect_Click");
+
+            labelConnectionStatus.Text = @"Failed to connect";
+
+            GarneroMessageBox.Show($@"Failed to connect to Content Manager: {ex.Message}", @"Failed to connect", MessageBoxButtons.OK, MessageBoxIcon.Hand);
          }
       }
 

@@ -96,7 +96,7 @@ namespace Tests
       }
 
       [Fact]
-      public void WrongPasswordIsRefused_ShowsTheMessageBox_AndKeepsTheEarlierConnection()
+      public void WrongPasswordOrAThrowingConnect_ShowsFailureAndTheMessageBox_AndKeepsTheEarlierConnection()
       {
          Connect();
          var earlier = component.ServiceApiConnection;
@@ -115,6 +115,15 @@ namespace Tests
          };
          closer.Start();
          ChooseOtherUser("tester", "wrong");
+         Connect();
+
+         Assert.Equal("Failed to connect", Status);
+         Assert.Equal("Failed to connect", shownCaption);
+         Assert.Same(earlier, component.ServiceApiConnection);
+
+         // A port out of range makes the connect call itself throw.
+         shownCaption = null;
+         component.WorkgroupServer = "localhost:70000";
          Connect();
          closer.Dispose();
 
