@@ -24,8 +24,8 @@ namespace MIVITIX_CM_Service_API
       }
 
       /// <summary>
-      /// Connects to WorkgroupServer ("host" or "host:port"); never throws, a failure comes back
-      /// with Connected false and the reason in Message.
+      /// Connects to WorkgroupServer ("host" or "host:port"); a refused or unreachable server comes
+      /// back with Connected false and the reason in Message, a port out of range throws.
       /// </summary>
       public static ConnectResponse Connect(ConnectParams connectParams, out ContentManagerServiceApi serviceApi)
       {
